@@ -48,7 +48,7 @@ public class carfinishline : MonoBehaviour
 
     IEnumerator DoCheck()
     {
-        yield return new WaitForSeconds(1.0f);
+        yield return new WaitForSecondsRealtime(1.0f);
         scripts.SetActive(false);
         ConsoliAds.Instance.ShowInterstitial(4);
         Time.timeScale = 0;
