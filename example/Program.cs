@@ -14,8 +14,7 @@ public static class Program
         Collider player = new Collider { tag = "Player" };
 
         new carfinishline { onscreen = onscreen, cleared = cleared, car = car, scripts = scripts }.SendMessage("OnTriggerEnter", player);
-        Time.Step(0.6f);
-        Time.Step(0.6f);
+        Time.Step(1.0f);
         Console.WriteLine($"cleared {cleared.activeSelf}, onscreen {onscreen.activeSelf}, car {car.activeSelf}, scripts {scripts.activeSelf}, time scale {Time.timeScale}");
 
         new deathcollision { failed = failed, onscreen = onscreen, script = scripts }.SendMessage("OnTriggerEnter", player);

@@ -36,7 +36,6 @@ public class AdmobScript : MonoBehaviour
 
         // Initialize an InterstitialAd.
         this.interstitial = new InterstitialAd(adUnitId);
-        this.interstitial = new InterstitialAd(adUnitId);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
         // Load the interstitial with the request.
@@ -50,6 +49,7 @@ public class AdmobScript : MonoBehaviour
             Debug.Log("Interstitial was loaded");
             interstitial.Show();
             showAd = false;
+            RequestInterstitial();
         }
 
     }

@@ -18,5 +18,9 @@ public class InterstitialAd
     public InterstitialAd(string adUnitId) => this.adUnitId = adUnitId;
     public void LoadAd(AdRequest request) => loaded = true;
     public bool IsLoaded() => loaded;
-    public void Show() => Console.WriteLine("AdMob interstitial " + adUnitId + " shown");
+    public void Show()
+    {
+        loaded = false;
+        Console.WriteLine("AdMob interstitial " + adUnitId + " shown");
+    }
 }

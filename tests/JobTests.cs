@@ -61,9 +61,12 @@ public class JobTests
         admob.SendMessage("Start");
         admob.SendMessage("Update");
         Assert.Equal("", console.ToString());
-        admob.adsshow();
-        admob.SendMessage("Update");
-        Assert.Equal(1, Count("AdMob interstitial"));
+        for (int i = 1; i <= 2; i++)
+        {
+            admob.adsshow();
+            admob.SendMessage("Update");
+            Assert.Equal(i, Count("AdMob interstitial"));
+        }
         Assert.False(admob.showAd);
     }
 }
