@@ -9,7 +9,7 @@ public class carfinishline : MonoBehaviour
     public GameObject cleared;
     public GameObject car;
     public GameObject scripts;
-    private bool addshow;
+    private bool adShown;
     private void Awake()
     {
         
@@ -34,10 +34,10 @@ public class carfinishline : MonoBehaviour
 
             // The flag stops repeated trigger entries from starting the coroutine, and so the ad,
             // more than once.
-            if (!addshow)
+            if (!adShown)
             {
                 StartCoroutine(DoCheck());
-                addshow = true;
+                adShown = true;
             }
             Time.timeScale = 0;
             

@@ -6,7 +6,7 @@ public class deathcollision : MonoBehaviour
     public GameObject failed;
     public GameObject onscreen;
     public GameObject script;
-    private bool addshow;
+    private bool adShown;
     // Start is called before the first frame update
     void Start()
     {
@@ -25,10 +25,10 @@ public class deathcollision : MonoBehaviour
             onscreen.SetActive(false);
             failed.SetActive(true);
             // The flag lets only the first player entry disable the script object and show the ad.
-            if (!addshow)
+            if (!adShown)
             {
                 ads();
-                addshow = true;
+                adShown = true;
             }
             // Audio is paused separately because setting timeScale to zero leaves sound playing.
             AudioListener.pause = true;
